@@ -1,0 +1,41 @@
+using TMPro;
+using UnityEngine;
+
+public class Duraklatma : MonoBehaviour
+{
+    public GameObject panel3;
+    public TextMeshProUGUI resume1;
+    /// <summary>
+    /// Tracks the paused state so Escape toggles between pause and resume.
+    /// </summary>
+    bool duraklama = false;
+
+    private void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Escape))
+        {
+            if (duraklama)
+            {
+                ResumeGame();
+            }
+            else
+            {
+                Pause();
+            }
+        }
+    }
+    void Pause()
+    {
+        // A zero time scale freezes physics, WaitForSeconds timers and deltaTime-based motion and
+        // scoring.
+        Time.timeScale = 0.00f;
+        duraklama = true;
+        panel3.SetActive(true);
+    }
+    void ResumeGame()
+    {
+        Time.timeScale = 1.00f;
+        duraklama = false;
+        panel3.SetActive(false);
+    }
+}
