@@ -1,4 +1,4 @@
-// The host's part: builds the scenes from the game's classes and plays input lines (README.md).
+// The host's part: builds the scenes and plays input lines (README.md).
 using System;
 using System.Linq;
 using System.Reflection;

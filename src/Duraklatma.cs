@@ -12,7 +12,7 @@ public class Duraklatma : MonoBehaviour
 
     private void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape) && spawn_kontrol.candegeri > 0)
         {
             if (duraklama)
             {

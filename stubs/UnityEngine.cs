@@ -159,7 +159,6 @@ public static class Engine
         }
     }
 
-    // No contact while time stands still.
     public static void Contact(GameObject a, GameObject b)
     {
         if (Time.timeScale > 0f)

@@ -5,18 +5,15 @@ using UnityEngine.SceneManagement;
 using Xunit;
 using static Baslat;
 
-// One class, as the game's values are static and xunit runs classes in parallel.
+// One class, as the game's values are static.
 public class OyunTestleri
 {
     const string Bitir = "hit top zemin";
 
     public OyunTestleri()
     {
-        SceneManager.LoadScene(1);
-        Calistir("wait 0");
-        spawn_kontrol.candegeri = 3;
-        Time.timeScale = 1f;
-        skor.skor1 = 0;
+        SceneManager.LoadScene(0);
+        Oyna("wait 0", "click playbutton");
     }
 
     static int Oyna(params string[] satirlar)
@@ -28,8 +25,8 @@ public class OyunTestleri
     [Fact]
     public void Oyna_oyunu_yukler()
     {
-        SceneManager.LoadScene(0);
-        Assert.Equal(1, Oyna("wait 0", "click playbutton"));
+        Assert.Equal(1, Oyna(Bitir, Bitir, Bitir, "click menu_Button", "click playbutton", "wait 1"));
+        Assert.Equal((3, 1), (spawn_kontrol.candegeri, skor.skor1));
     }
 
     [Fact]
