@@ -28,13 +28,13 @@ public class Duraklatma : MonoBehaviour
     {
         // A zero time scale freezes physics, WaitForSeconds timers and deltaTime-based motion and
         // scoring.
-        Time.timeScale = 0.00f;
+        Time.timeScale = 0f;
         duraklama = true;
         panel3.SetActive(true);
     }
     void ResumeGame()
     {
-        Time.timeScale = 1.00f;
+        Time.timeScale = 1f;
         duraklama = false;
         panel3.SetActive(false);
     }

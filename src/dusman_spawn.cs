@@ -7,7 +7,7 @@ public class dusman_spawn : MonoBehaviour
     /// <summary>
     /// Delay between spawns, measured in scaled time, so spawning stops while paused.
     /// </summary>
-    [SerializeField] float secondSpawn = 0.50f;
+    [SerializeField] float secondSpawn = 0.5f;
     [SerializeField] private float mint;
     [SerializeField] private float maxt;
     private void Start()
@@ -28,7 +28,7 @@ public class dusman_spawn : MonoBehaviour
             yield return new WaitForSeconds(secondSpawn);
             // The enemy is scheduled for removal 2 seconds after the spawn wait, so it lives about
             // 2.5 seconds by default.
-            Destroy(obj, 2.00f);
+            Destroy(obj, 2f);
         }
     }
 }
