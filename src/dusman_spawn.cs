@@ -20,8 +20,8 @@ public class dusman_spawn : MonoBehaviour
         {
             // Random.Range with floats includes both mint and maxt; equal bounds give a fixed
             // column.
-            float minx = Random.Range(mint, maxt); 
-            Vector2 SpawnPoint = new Vector2(minx, transform.position.y); 
+            float spawnx = Random.Range(mint, maxt); 
+            Vector2 SpawnPoint = new Vector2(spawnx, transform.position.y); 
             // The int overload excludes the upper bound, so every prefab index is valid; an empty
             // array throws.
             GameObject obj = Instantiate(dusman_Prefab[Random.Range(0, dusman_Prefab.Length)], SpawnPoint, Quaternion.identity);
